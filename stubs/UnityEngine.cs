@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: what the scripts call, and the scene and frames that run them.
+// Stand-in for the Unity engine, in 2D: what the scripts call, and the scene and frames that run them.
 using System.Collections.Generic;
 using System.Linq;
 using static System.Reflection.BindingFlags;
