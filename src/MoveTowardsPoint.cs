@@ -21,9 +21,9 @@ public class MoveTowardsPoint : MonoBehaviour {
 	{
 		transform.Translate(difference/speed);
 		// Destroyed only once past the target on both x and y.
-		if(transform.position.x>target.x)
+		if((transform.position.x-target.x)*difference.x>0)
 		{
-			if(transform.position.y>target.y)
+			if((transform.position.y-target.y)*difference.y>0)
 			{
 				Destroy(gameObject);
 			}

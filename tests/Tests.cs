@@ -24,15 +24,16 @@ public class Tests {
 	public void MoveTowardsPointGoesOncePastBothAxes() {
 		BuildScene();
 		var move = gem.GetComponent<MoveTowardsPoint>();
+		move.target = new Vector3(-3, -2, 0);
 		Step(1);
-		move.target = new Vector3(0.5f, 9, 0);
+		move.target = new Vector3(-0.5f, -9, 0);
 		Step(1);
-		Assert.Equal("0.6,0.4", gem.transform.position.ToString());
+		Assert.Equal("-0.6,-0.4", gem.transform.position.ToString());
 		Assert.Contains(gem, scene);
-		move.target = new Vector3(9, 0.1f, 0);
+		move.target = new Vector3(-9, -0.1f, 0);
 		Step(1);
 		Assert.Contains(gem, scene);
-		move.target = new Vector3(0.5f, 0.5f, 0);
+		move.target = new Vector3(-0.5f, -0.5f, 0);
 		Step(1);
 		Assert.DoesNotContain(gem, scene);
 	}
@@ -59,11 +60,9 @@ public class Tests {
 	public void SoundControllerPlaysEachClipWhereItIs() {
 		BuildScene();
 		sounds.transform.position = new Vector3(1, 2, 0);
-		var console = Console.Out;
 		var output = new System.IO.StringWriter();
 		Console.SetOut(output);
 		sounds.LoseSound(); sounds.GemSound(); sounds.DirtSound();
-		Console.SetOut(console);
 		Assert.Equal("play lose at 1,2\nplay gem at 1,2\nplay dirt at 1,2\n", output.ToString());
 	}
 
