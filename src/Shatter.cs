@@ -28,7 +28,7 @@ public class Shatter : MonoBehaviour {
 			temp = Instantiate(fragment.gameObject,transform.position+offset, transform.rotation) as GameObject;
 			// Vertical force is biased upward, from -100 to 200.
 			temp.rigidbody2D.AddForce(new Vector2(Random.Range(-200f,200f),Random.Range(-100f,200f)));
-			Destroy(temp.gameObject, 0.5f);
+			Destroy(temp, 0.5f);
 		}
 	}
 }

@@ -40,7 +40,6 @@ public class GameObject : Object {
 		Engine.scene.Add(this);
 	}
 
-	public GameObject gameObject => this;
 	public Transform transform => GetComponent<Transform>();
 	public Rigidbody2D rigidbody2D => GetComponent<Rigidbody2D>();
 	public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
